@@ -523,14 +523,14 @@ public void Button2_MouseUp(Kernel.Logic.ILogicalUnit sender)
 if(Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].RunDT_Status;0", true).ValueScript == (Kernel.Tag.ScriptVar)0)
 {
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].RunDT_Status;0", true).ValueScript=(Kernel.Tag.ScriptVar)2;
-Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].run_Started;0", true).ValueScript=Kernel.Tag.ViewerTagManager.GetTagProperty("DATETIME;0", true).ValueScript;
+Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript=Kernel.Tag.ViewerTagManager.GetTagProperty("DATETIME;0", true).ValueScript;
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript=(Kernel.Tag.ScriptVar)(int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Quantity;0", true).ValueScript / Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Ideal_Rate;0", true).ValueScript;
 PHIFunctionLibrary.Libs.SVApplications.Sleep((int)200);
 PHIFunctionLibrary.Libs.SVApplications.Output((string)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript);
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Completed;0", true).ValueScript=(Kernel.Tag.ScriptVar)User_Functions_Library1.Sum((int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript, (DateTime)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript);
-Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Estim_Completed;0", true).ValueScript=(Kernel.Tag.ScriptVar)User_Functions_Library1.Sum((int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript, (DateTime)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript);
+Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].estim_Completed;0", true).ValueScript=(Kernel.Tag.ScriptVar)User_Functions_Library1.Sum((int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript, (DateTime)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript);
 PHIFunctionLibrary.Libs.SVApplications.Output((string)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Completed;0", true).ValueScript);
-PHIFunctionLibrary.Libs.SVApplications.Output((string)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Estim_Completed;0", true).ValueScript);
+PHIFunctionLibrary.Libs.SVApplications.Output((string)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].estim_Completed;0", true).ValueScript);
 }
 else
 {
@@ -542,14 +542,14 @@ public Kernel.Tag.ITagProperty[] GetTags1efb351e_2c95_4d32_bd42_22414bcee4e6()
 	Kernel.Tag.ITagProperty[] tags = new Kernel.Tag.ITagProperty[9];
 	try{
 		tags[0] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].RunDT_Status;0", true);
-		tags[1] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].run_Started;0", true);
+		tags[1] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true);
 		tags[2] = Kernel.Tag.ViewerTagManager.GetTagProperty("DATETIME;0", true);
 		tags[3] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true);
 		tags[4] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Quantity;0", true);
 		tags[5] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Ideal_Rate;0", true);
 		tags[6] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Completed;0", true);
 		tags[7] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true);
-		tags[8] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Estim_Completed;0", true);
+		tags[8] = Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].estim_Completed;0", true);
 	}catch(Exception exc){}
 	return tags;
 }

@@ -124,22 +124,20 @@ public class ScrMachineBatchTests
 		screen.RegisterOnScreenTagChanging(onChanging);
 		screen.RegisterOnScreenTagChanged(onChanged);
 		screen.RegisterOnScreenTagChanged(onChanged);
-		Raise(screen, "OnScreenTagChanging");
-		Raise(screen, "OnScreenTagChanged");
-		Assert.Equal(1, changing);
-		Assert.Equal(1, changed);
+		Raise(screen);
+		Assert.Equal(new[] { 1, 1 }, new[] { changing, changed });
 
 		screen.UnregisterOnScreenTagChanging(onChanging);
 		screen.UnregisterOnScreenTagChanged(onChanged);
-		Raise(screen, "OnScreenTagChanging");
-		Raise(screen, "OnScreenTagChanged");
-		Assert.Equal(1, changing);
-		Assert.Equal(1, changed);
+		Raise(screen);
+		Assert.Equal(new[] { 1, 1 }, new[] { changing, changed });
 	}
 
-	private static void Raise(IDocumentLogic screen, string method)
+	// What the runtime does when a screen tag changes.
+	private static void Raise(IDocumentLogic screen)
 	{
-		typeof(ScrMachineBatch).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { "x" });
+		foreach (var method in new[] { "OnScreenTagChanging", "OnScreenTagChanged" })
+			typeof(ScrMachineBatch).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { "x" });
 	}
 
 	[Fact]

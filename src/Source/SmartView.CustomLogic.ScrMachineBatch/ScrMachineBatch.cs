@@ -360,7 +360,7 @@ if (Label8 != null)
 }
 public void OnOpen(Kernel.Logic.ILogicalUnit sender)
 {
-ComboBox1.SelectedIndex = (int)0;
+ComboBox1.SelectedIndex = 0;
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].estim_Completed;0", true).ValueScript=Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Completed;0", true).ValueScript;}
 
 public Kernel.Tag.ITagProperty[] GetTags29627c85_fca7_4293_97c9_8449ad37c291()
@@ -525,7 +525,7 @@ if(Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].RunD
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].RunDT_Status;0", true).ValueScript=(Kernel.Tag.ScriptVar)2;
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript=Kernel.Tag.ViewerTagManager.GetTagProperty("DATETIME;0", true).ValueScript;
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript=(Kernel.Tag.ScriptVar)(int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Quantity;0", true).ValueScript / Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Ideal_Rate;0", true).ValueScript;
-PHIFunctionLibrary.Libs.SVApplications.Sleep((int)200);
+PHIFunctionLibrary.Libs.SVApplications.Sleep(200);
 PHIFunctionLibrary.Libs.SVApplications.Output((string)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript);
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Completed;0", true).ValueScript=(Kernel.Tag.ScriptVar)User_Functions_Library1.Sum((int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript, (DateTime)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript);
 Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].estim_Completed;0", true).ValueScript=(Kernel.Tag.ScriptVar)User_Functions_Library1.Sum((int)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Plan_Duration;0", true).ValueScript, (DateTime)Kernel.Tag.ViewerTagManager.GetTagProperty("VT_MACHINE["+0.ToString()+"].Run_Started;0", true).ValueScript);

@@ -225,20 +225,20 @@ namespace SmartView.CustomLogic
 		{
 			try
 			{
-				string[] m_screenTagSplitted = new string[] { screenTagExpr };
+				string[] screenTagParts = new string[] { screenTagExpr };
 				if (screenTagExpr.Contains('.'))
 				{
-					m_screenTagSplitted = screenTagExpr.Split('.');
+					screenTagParts = screenTagExpr.Split('.');
 				}
-				string m_screenTagFinal = getScreenTag(m_screenTagSplitted[0].Replace('#'.ToString(), ""))._Name.Split('/').Last();
-				if (m_screenTagSplitted.Length > 1)
+				string tagExpr = getScreenTag(screenTagParts[0].Replace('#'.ToString(), ""))._Name.Split('/').Last();
+				if (screenTagParts.Length > 1)
 				{
-					for (int i = 1; i < m_screenTagSplitted.Length; i++)
+					for (int i = 1; i < screenTagParts.Length; i++)
 					{
-						m_screenTagFinal += "." + m_screenTagSplitted[i];
+						tagExpr += "." + screenTagParts[i];
 					}
 				}
-				return Kernel.Tag.ScreenTagItem.NormalizeRuntimeCall(m_screenTagFinal);
+				return Kernel.Tag.ScreenTagItem.NormalizeRuntimeCall(tagExpr);
 			}
 			catch { }
 			return null;

@@ -230,7 +230,7 @@ namespace SmartView.CustomLogic
 				{
 					screenTagParts = screenTagExpr.Split('.');
 				}
-				string tagExpr = getScreenTag(screenTagParts[0].Replace('#'.ToString(), ""))._Name.Split('/').Last();
+				string tagExpr = getScreenTag(screenTagParts[0].Replace("#", ""))._Name.Split('/').Last();
 				if (screenTagParts.Length > 1)
 				{
 					for (int i = 1; i < screenTagParts.Length; i++)

@@ -375,8 +375,7 @@ public Kernel.Tag.ITagProperty[] GetTags29627c85_fca7_4293_97c9_8449ad37c291()
 
 public Kernel.Tag.ITagProperty[] GetScreenTags29627c85_fca7_4293_97c9_8449ad37c291()
 {
-	Kernel.Tag.ITagProperty[] tags = new Kernel.Tag.ITagProperty[0];
-	return tags;
+	return new Kernel.Tag.ITagProperty[0];
 }
 public void OnWhile(Kernel.Logic.ILogicalUnit sender)
 {
@@ -395,8 +394,7 @@ public Kernel.Tag.ITagProperty[] GetTags2b27c7d7_405c_45fc_bbbd_3417deb97da6()
 
 public Kernel.Tag.ITagProperty[] GetScreenTags2b27c7d7_405c_45fc_bbbd_3417deb97da6()
 {
-	Kernel.Tag.ITagProperty[] tags = new Kernel.Tag.ITagProperty[0];
-	return tags;
+	return new Kernel.Tag.ITagProperty[0];
 }
 public object Func____2b2d2a5a_e6d1_432d_83a1_af5f093c43dc(Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
 	{return Dynamic_Tag_Var_For_Script[0].ValueScript;}
@@ -556,8 +554,7 @@ public Kernel.Tag.ITagProperty[] GetTags1efb351e_2c95_4d32_bd42_22414bcee4e6()
 
 public Kernel.Tag.ITagProperty[] GetScreenTags1efb351e_2c95_4d32_bd42_22414bcee4e6()
 {
-	Kernel.Tag.ITagProperty[] tags = new Kernel.Tag.ITagProperty[0];
-	return tags;
+	return new Kernel.Tag.ITagProperty[0];
 }
 public object Func____ee04cd3e_2539_4367_9d25_0bdd79acd5a9(Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
 	{return Dynamic_Tag_Var_For_Script[0].ValueScript;}
